@@ -41,6 +41,7 @@ public class BtnClick : MonoBehaviour
 		switch (GameR.gameState)
 		{
 		case GameState.PLAY:
+		case GameState.Start:
 			PlayUI.playUIScript.PlayBtnResponse();
 			break;
 		// Store sub-screens get the shared store buttons first, then their own.
@@ -53,6 +54,7 @@ public class BtnClick : MonoBehaviour
 			Store.storeScript.WeaponBtnResponse();
 			break;
 		case GameState.OVER:
+		case GameState.QGAMEOVER:
 			OverUI.overUIScript.ResponseQOverBtn();
 			break;
 		case GameState.LEVEL:
@@ -80,6 +82,7 @@ public class BtnClick : MonoBehaviour
 			Store.storeScript.SetBtnResponse();
 			break;
 		case GameState.PAUSE:
+		case GameState.QWAIT:
 			PauseUI.pauseUIScript.PauseBtnResponse();
 			break;
 		}

@@ -139,4 +139,9 @@ public class GangsterKnifeQ : GangsterQ
             SendMessage("KnifeShoot");
         }
     }
+
+    public void KnifeShoot()
+    {
+        GetComponent<Animation>().Play("knife");
+    }
 }

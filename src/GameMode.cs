@@ -1,0 +1,10 @@
+public enum GameMode
+{
+	SniperMode,
+	CompetitiveMode,
+	KnifeMode,
+	ZombieMode,
+	EliteMode,
+	BreakBomb,
+	HostageRescue
+}

@@ -1,0 +1,20 @@
+public enum GameState
+{
+	MENU,
+	LOADING,
+	MAP,
+	WEAPON,
+	DEFENSE,
+	SHOP,
+	SET,
+	LEVEL,
+	PLAY,
+	PAUSE,
+	OVER,
+	EXIT,
+	RATE,
+	PROGRESS,
+	QWAIT,
+	QGAMEOVER,
+	Start
+}

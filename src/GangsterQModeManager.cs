@@ -1,0 +1,8 @@
+public class GangsterQModeManager
+{
+	public static int killedCount;
+
+	public static int headshots;
+
+	public static float playTime;
+}

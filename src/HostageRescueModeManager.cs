@@ -1,0 +1,10 @@
+public class HostageRescueModeManager
+{
+	public static int curSelectLevel = 1;
+
+	public static int killedCount;
+
+	public static int headshots;
+
+	public static float playTime;
+}

@@ -1,0 +1,9 @@
+public class MapR
+{
+	public string name;
+
+	public MapR(string name)
+	{
+		this.name = name;
+	}
+}

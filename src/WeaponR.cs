@@ -1,0 +1,9 @@
+public class WeaponR
+{
+	public float shootingInterval;
+
+	public void SetShootingInterval(float interval)
+	{
+		this.shootingInterval = interval;
+	}
+}
