@@ -171,7 +171,7 @@ public static class Scenes
 		return g;
 	}
 
-	/// <summary>Each AudioClip field gets a clip of its name; each AudioClip[] field four, named with their index.</summary>
+	/// <summary>Each AudioClip field gets a clip of its name; each AudioClip[] field four, named as its elements.</summary>
 	private static void Clips(Component c)
 	{
 		foreach (FieldInfo field in c.GetType().GetFields())
@@ -182,7 +182,7 @@ public static class Scenes
 			}
 			else if (field.FieldType == typeof(AudioClip[]))
 			{
-				field.SetValue(c, Enumerable.Range(0, 4).Select(i => new AudioClip(field.Name + i, Scenes.ClipLength)).ToArray());
+				field.SetValue(c, Enumerable.Range(0, 4).Select(i => new AudioClip(field.Name + "[" + i + "]", Scenes.ClipLength)).ToArray());
 			}
 		}
 	}
