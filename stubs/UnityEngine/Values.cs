@@ -40,8 +40,6 @@ namespace UnityEngine
 
 		public override int GetHashCode() => (this.x, this.y, this.z).GetHashCode();
 
-		public override string ToString() => "(" + this.x + ", " + this.y + ", " + this.z + ")";
-
 		/// <summary>t is clamped to 0..1.</summary>
 		public static Vector3 Lerp(Vector3 a, Vector3 b, float t) => a + (b - a) * Mathf.Lerp(0f, 1f, t);
 
