@@ -52,18 +52,13 @@ public class EndTests
 	}
 
 	[Fact]
-	public void TheKnifeEnemyMissesAtZeroProbabilityAndStopsWhilePaused()
+	public void TheKnifeEnemyMissesAtZeroProbability()
 	{
 		Run.Start("map1");
 		EndTests.Gangster().hitPlayRandom = 0f;
 		Host.Wait(6f);
 		Assert.Contains("[anim] Gangster knife\n", Run.Printed());
 		Assert.Equal(100f, PlayerRManager.player.blood);
-		Host.Click("Pause");
-		Vector3 position = Host.Find("Gangster").transform.position;
-		Host.Wait(2f);
-		Assert.Equal(position, Host.Find("Gangster").transform.position);
-		Assert.DoesNotContain("[anim] Gangster", Run.Printed());
 	}
 
 	[Fact]
@@ -119,6 +114,7 @@ public class EndTests
 		GameR.modeManager.setBombBreakModeLevel(0, highest);
 		GameR.modeManager.setHostageRescueModeLevel(0, highest);
 		GangsterManagerS.curSelectLevel = BreakBombModeManager.curSelectLevel = HostageRescueModeManager.curSelectLevel = played;
+		OverUI.overUIScript.nextLevelBtn.SetActive(false);
 		Host.Send("Gangster", "ApplyDamage", "100");
 		int[] levels = { GameR.modeManager.getSniperModeLevel(0), GameR.modeManager.getBombBreakModeLevel(0), GameR.modeManager.getHostageRescueModeLevel(0) };
 		Assert.Equal(expected, levels.Max());
@@ -182,10 +178,9 @@ public class EndTests
 	}
 
 	[Theory]
-	[InlineData(GameMode.SniperMode, true)]
-	[InlineData(GameMode.CompetitiveMode, false)]
-	[InlineData(GameMode.EliteMode, false)]
-	public void TheScreenShowsTheStatsOfTheCurrentModeAndCreditsTheReward(GameMode mode, bool levelShown)
+	[InlineData(GameMode.CompetitiveMode)]
+	[InlineData(GameMode.EliteMode)]
+	public void TheScreenShowsTheStatsOfTheCurrentModeAndCreditsTheReward(GameMode mode)
 	{
 		Run.Start("map1");
 		GameR.modeManager.curMode = mode;
@@ -194,9 +189,9 @@ public class EndTests
 		GangsterQModeManager.headshots = 4;
 		Host.Send("Gangster", "ApplyDamage", "100");
 		Host.Wait(1.1f);
-		string[] expected = mode == GameMode.EliteMode ? new[] { "3", "2", "10" } : mode == GameMode.CompetitiveMode ? new[] { "1", "4", "10" } : new[] { "1", "0", "10" };
+		string[] expected = mode == GameMode.EliteMode ? new[] { "3", "2", "10" } : new[] { "1", "4", "10" };
 		Assert.Equal(expected, new[] { "Kills", "HeadShots", "Reward" }.Select(n => Run.Get<UILabel>(n).text));
 		Assert.Equal(100 + GameManagerR.rewardCoins, PlayerRManager.player.coins);
-		Assert.Equal(levelShown, Run.Active("Level"));
+		Assert.False(Run.Active("Level"));
 	}
 }

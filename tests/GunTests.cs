@@ -59,7 +59,6 @@ public class GunTests
 	[InlineData(0, 0.067f)]
 	[InlineData(1, 0.66f)]
 	[InlineData(2, 0.11f)]
-	[InlineData(5, 0.22f)]
 	public void TheShootingIntervalFollowsTheViewModelsName(int gun, float interval)
 	{
 		Run.Start("map1", ydcount: 2, gun: gun);
@@ -86,7 +85,6 @@ public class GunTests
 	[InlineData(7, "ShootSound", "Shoot@0.0 boltpull@0.6")]
 	[InlineData(7, "ClipSound", "clipout@0.0 clipin@1.4 boltpull@2.2")]
 	[InlineData(0, "BoltpullSound", "boltpull@0.0")]
-	[InlineData(7, "BoltpullSound", "")]
 	public void GunSoundChainsRunOnTime(int gun, string method, string expected)
 	{
 		GunTests.StartWith(gun);

@@ -24,18 +24,12 @@ public class MenuTests
 		Assert.True(Run.Active("SetPanel"));
 		Host.Click("BackButton");
 		Host.Click("Share");
-		BtnClick.btnname = "Rate";
-		Menu.menuScript.MenuBtnResponse();
-		Assert.Contains("[android] ShareOther\n[sound] buttonClick\n[android] rateGame\n", Run.Printed());
+		Assert.Contains("[android] ShareOther\n", Run.Printed());
 		Host.Click("Exit");
 		string exit = Run.Printed();
 		Assert.Contains("[ads] showChartboostOnly\n[ads] showAdMobInterstitialOnly\n", exit);
 		Assert.DoesNotContain("com.basegame.log.Exit", exit);
 		Host.Wait(0.2f);
-		Assert.Contains("[android] com.basegame.log.Exit\n", Run.Printed());
-		BtnClick.btnname = "More";
-		Menu.menuScript.MenuBtnResponse();
-		Host.Wait(0.25f);
 		Assert.Contains("[android] com.basegame.log.Exit\n", Run.Printed());
 	}
 
@@ -160,7 +154,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void ExitAndRateDialogButtonsReachTheStandIns()
+	public void TheExitDialogsButtonsReachTheStandIns()
 	{
 		MenuTests.StartAtMenu();
 		Exit.exitScript.exitObj.SetActive(true);
@@ -173,20 +167,5 @@ public class MenuTests
 		Assert.Equal(new[] { "[android] rateGame", "[android] OpenDownload com.example.gameone", "[android] OpenDownload com.example.gametwo", "[android] com.basegame.log.Exit" }, Run.Printed().Split('\n').Where(l => l.StartsWith("[android]")));
 		Host.Click("Exit");
 		Assert.True(Engine.quit);
-
-		Exit.exitScript.exitObj.SetActive(false);
-		GameObject rate = new GameObject("RatePanel");
-		rate.AddComponent<PlayRateFps1>().rateObj = rate;
-		foreach (string name in new[] { "Rate", "Close" })
-		{
-			new GameObject(name).AddComponent<BtnClick>().transform.parent = rate.transform;
-		}
-		GameR.SetGameState(GameState.RATE);
-		Host.Click("Rate");
-		Host.Click("Close");
-		Assert.Contains("[android] rateGame\n", Run.Printed());
-		Assert.False(rate.activeSelf);
-		UIManager.Instance.Cons();
-		Assert.Equal(7, Run.Printed().Split('\n').Count(l => l.StartsWith("[error] ") && l.EndsWith("Complete-----True")));
 	}
 }

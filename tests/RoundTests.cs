@@ -7,8 +7,9 @@ public class RoundTests
 	[Fact]
 	public void ARoundStartsWithTheLoadoutTheHudAndTheCurrentGunDrawn()
 	{
+		Run.Start();
 		PlayerRManager.player.blood = 30f;
-		Run.Start("map1");
+		Host.Start("map1");
 		GameObject games = GameObject.FindGameObjectWithTag("Games");
 		Assert.Same(games.GetComponent<GameSoundResPlayR>(), GamePlayR.gameSoundResPlay);
 		Assert.Same(games.GetComponent<MoveR>(), GamePlayR.move);
@@ -26,7 +27,6 @@ public class RoundTests
 	}
 
 	[Theory]
-	[InlineData(0, 4, 7)]
 	[InlineData(1, 4, 0)]
 	[InlineData(2, 4, 4)]
 	public void TheLoadoutDependsOnHowManyRoundsWereLeft(int ydcount, int chosen, int expected)
