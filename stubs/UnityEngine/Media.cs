@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine's audio, animation, navigation and Android bridge (UnityEngine): each play or call is printed.
+// Stand-in for the Unity engine's audio, animation, navigation and Android bridge (UnityEngine): each sound, animation and Android call is printed.
 using System;
 using System.Collections.Generic;
 
@@ -117,7 +117,7 @@ namespace UnityEngine
 
 		private bool stopped = true;
 
-		public Vector3 destination { get => this.target; set => this.SetDestination(value); }
+		public Vector3 destination => this.target;
 
 		public bool SetDestination(Vector3 target)
 		{

@@ -122,11 +122,6 @@ namespace UnityEngine
 			Engine.Send(new[] { this }, methodName, value, options);
 		}
 
-		public void SendMessage(string methodName, SendMessageOptions options)
-		{
-			this.SendMessage(methodName, null, options);
-		}
-
 		/// <summary>Delivers to this object, then to each of its parents.</summary>
 		public void SendMessageUpwards(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
 		{
@@ -161,7 +156,7 @@ namespace UnityEngine
 
 		public Transform transform => this.attachedObject.transform;
 
-		public override string name { get => this.attachedObject.name; set => this.attachedObject.name = value; }
+		public override string name => this.attachedObject.name;
 
 		public T GetComponent<T>()
 		{

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine's value types and utilities (UnityEngine): vectors, colours, random numbers, logging and attributes.
+// Stand-in for the Unity engine's value types and utilities (UnityEngine): vectors, Mathf, random numbers, colours, logging, enums, attributes, Material, ParticleSystem and the empty UnityEngine.UI namespace.
 using System;
 
 namespace UnityEngine
@@ -32,18 +32,8 @@ namespace UnityEngine
 
 		public static Vector3 operator /(Vector3 a, float d) => new Vector3(a.x / d, a.y / d, a.z / d);
 
-		public static bool operator ==(Vector3 a, Vector3 b) => a.x == b.x && a.y == b.y && a.z == b.z;
-
-		public static bool operator !=(Vector3 a, Vector3 b) => !(a == b);
-
-		public override bool Equals(object o) => o is Vector3 v && this == v;
-
-		public override int GetHashCode() => (this.x, this.y, this.z).GetHashCode();
-
 		/// <summary>t is clamped to 0..1.</summary>
 		public static Vector3 Lerp(Vector3 a, Vector3 b, float t) => a + (b - a) * Mathf.Lerp(0f, 1f, t);
-
-		public static float Distance(Vector3 a, Vector3 b) => (a - b).magnitude;
 
 		/// <summary>Degrees between two directions; 0 when either is zero.</summary>
 		public static float Angle(Vector3 a, Vector3 b)
@@ -78,12 +68,12 @@ namespace UnityEngine
 		public float b;
 		public float a;
 
-		public Color(float r, float g, float b, float a = 1f)
+		public Color(float r, float g, float b)
 		{
 			this.r = r;
 			this.g = g;
 			this.b = b;
-			this.a = a;
+			this.a = 1f;
 		}
 
 		public static Color green => new Color(0f, 1f, 0f);
