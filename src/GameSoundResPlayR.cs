@@ -355,8 +355,7 @@ public class GameSoundResPlayR : MonoBehaviour
             return;
         }
 
-        // The check is on hitAudio, but the clip plays on dieAudio.
-        if (hitAudio.isPlaying == false)
+        if (dieAudio.isPlaying == false)
         {
             dieAudio.clip = outStar;
             dieAudio.Play();

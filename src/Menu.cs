@@ -239,9 +239,9 @@ public class Menu : MonoBehaviour
 				yield return new WaitForSeconds(0.05f);
 				base.StartCoroutine(this.Move(this.rateObj.gameObject, new Vector3(500f, -80f, 0f)));
 				yield return new WaitForSeconds(0.05f);
-				base.StartCoroutine(this.Move(this.freeCoinsObj.gameObject, new Vector3(-347.6f, -113.8f, 0f)));
+				base.StartCoroutine(this.Move(this.freeCoinsObj.gameObject, new Vector3(500f, -113.8f, 0f)));
 				yield return new WaitForSeconds(0.05f);
-				base.StartCoroutine(this.Move(this.moreObj.gameObject, new Vector3(-340.4f, -161.5f, 0f)));
+				base.StartCoroutine(this.Move(this.moreObj.gameObject, new Vector3(500f, -161.5f, 0f)));
 				yield return new WaitForSeconds(0.05f);
 				base.StartCoroutine(this.Move(this.gameObj1.gameObject, new Vector3(500f, 131.8f, 0f)));
 				break;

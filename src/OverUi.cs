@@ -181,6 +181,9 @@ public class OverUI : MonoBehaviour
                         case GameMode.HostageRescue:
                             HostageRescueModeManager.curSelectLevel--;
                             break;
+                        case GameMode.ZombieMode:
+                            ZombieQModeManager.curSelectLevel--;
+                            break;
                         case GameMode.CompetitiveMode:
 
                             break;

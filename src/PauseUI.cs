@@ -187,6 +187,7 @@ public class PauseUI : MonoBehaviour
     {
         AndroidJavaObject ajo = new AndroidJavaObject("com.ua.main.common");
         ajo.CallStatic("show_pause");
+        ajo.Dispose();
     }
     #endregion
 }

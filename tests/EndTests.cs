@@ -127,6 +127,8 @@ public class EndTests
 		EndTests.End(true, GameMode.ZombieMode);
 		Assert.Equal(2, GameR.modeManager.zombieModeLevel);
 		Assert.Equal("L:1", Run.Get<UILabel>("LevelLabel").text);
+		Host.Click("RestartBtn");
+		Assert.Equal(1, ZombieQModeManager.curSelectLevel);
 		EndTests.End(true, GameMode.CompetitiveMode);
 		Assert.False(Run.Active("Level"));
 		Assert.False(Run.Active("NextLevelBtn"));

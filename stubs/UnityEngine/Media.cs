@@ -156,5 +156,10 @@ namespace UnityEngine
 		{
 			Console.WriteLine("[android] " + this.className + "." + methodName);
 		}
+
+		/// <summary>No Java reference is held here, so there is nothing to release.</summary>
+		public void Dispose()
+		{
+		}
 	}
 }
