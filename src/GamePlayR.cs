@@ -55,7 +55,7 @@ public class GamePlayR : MonoBehaviour
         if (GameR.weaponManager != null && !bGame)
         {
             GameR.weaponManager.SetWeaponsPref(gameRes.weapons);
-            GameR.mapManager.setMapsRref(gameRes.maps);
+            GameR.mapManager.SetMapsPref(gameRes.maps);
             GameR.propManager.SetDecoyPref(gameRes.decoy);
             bGame = true;
             bStartGame = true;

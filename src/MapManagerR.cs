@@ -15,7 +15,7 @@ public class MapManagerR
 		return this.maps[index];
 	}
 
-	public void setMapsRref(GameObject[] mapsPref)
+	public void SetMapsPref(GameObject[] mapsPref)
 	{
 		this.mapsPref = mapsPref;
 	}
