@@ -108,14 +108,14 @@ public class LevelS : MonoBehaviour
 		{
 			// Level1 to Level12 map to a global level number. For example, Level3 on the second
 			// page (curPage 1) is 3 + 12 * 1 = 15. curMapIndex is 1-based, hence the -1.
-			int num = int.Parse(BtnClick.btnname.Replace("Level", string.Empty)) + this.levelCount * this.curPage;
+			int clickedLevel = int.Parse(BtnClick.btnname.Replace("Level", string.Empty)) + this.levelCount * this.curPage;
 			int sniperModeLevel = GameR.modeManager.getSniperModeLevel(GameR.mapManager.curMapIndex - 1);
-			Debug.Log("selectedLevel:" + num);
+			Debug.Log("selectedLevel:" + clickedLevel);
 			// Levels above the unlocked count cannot be selected.
-			if (num <= sniperModeLevel)
+			if (clickedLevel <= sniperModeLevel)
 			{
 				Debug.Log("selectedLevel:" + this.selectedLevel);
-				this.selectedLevel = num;
+				this.selectedLevel = clickedLevel;
 				this.ShowLevel(true);
 			}
 		}
@@ -152,20 +152,20 @@ public class LevelS : MonoBehaviour
 	{
 		for (int i = 0; i < this.levelCount; i++)
 		{
-			int num = this.curPage * this.levelCount + i + 1;
-			UILabel component = this.level.FindChild("Level" + (i + 1)).FindChild("Label").GetComponent<UILabel>();
-			component.text = string.Empty + num;
-			UISprite component2 = this.level.FindChild("Level" + (i + 1)).GetComponent<UISprite>();
+			int levelNumber = this.curPage * this.levelCount + i + 1;
+			UILabel label = this.level.FindChild("Level" + (i + 1)).FindChild("Label").GetComponent<UILabel>();
+			label.text = string.Empty + levelNumber;
+			UISprite box = this.level.FindChild("Level" + (i + 1)).GetComponent<UISprite>();
 			int sniperModeLevel = GameR.modeManager.getSniperModeLevel(GameR.mapManager.curMapIndex - 1);
 			// box5 marks unlocked levels and 6 marks locked ones. box6 marks the selection and
 			// overrides both.
-			if (sniperModeLevel >= num)
+			if (sniperModeLevel >= levelNumber)
 			{
-				component2.spriteName = "box5";
+				box.spriteName = "box5";
 			}
 			else
 			{
-				component2.spriteName = "6";
+				box.spriteName = "6";
 			}
 			// With no explicit choice, the selection is the highest unlocked level. The same value
 			// is written on every pass of the loop.
@@ -177,9 +177,9 @@ public class LevelS : MonoBehaviour
 			{
 				LevelS.curSelectLevel = sniperModeLevel;
 			}
-			if (LevelS.curSelectLevel == num)
+			if (LevelS.curSelectLevel == levelNumber)
 			{
-				component2.spriteName = "box6";
+				box.spriteName = "box6";
 			}
 		}
 		this.map.spriteName = "map" + GameR.mapManager.curMapIndex;

@@ -43,7 +43,7 @@ public class Menu : MonoBehaviour
 	private void Awake()
 	{
 		Menu.menuScript = this;
-		string[] array = new string[]
+		string[] menuChildren = new string[]
 		{
 			"Rate",
 			"Game1",
@@ -52,27 +52,27 @@ public class Menu : MonoBehaviour
 			"FreeCoins",
 			"IXDANEX"
 		};
-		for (int i = 0; i < array.Length; i++)
+		for (int i = 0; i < menuChildren.Length; i++)
 		{
-			GameObject gameObject = this.menuObj.transform.Find(array[i]).gameObject;
-			if (gameObject != null)
+			GameObject child = this.menuObj.transform.Find(menuChildren[i]).gameObject;
+			if (child != null)
 			{
-				UnityEngine.Object.Destroy(gameObject.gameObject);
+				UnityEngine.Object.Destroy(child);
 			}
 		}
-		GameObject gameObject2 = this.menuObj.transform.parent.transform.Find("Store").gameObject;
-		string[] array2 = new string[]
+		GameObject store = this.menuObj.transform.parent.Find("Store").gameObject;
+		string[] storeChildren = new string[]
 		{
 			"Shop",
 			"Game1",
 			"FreeCoins"
 		};
-		for (int j = 0; j < array2.Length; j++)
+		for (int j = 0; j < storeChildren.Length; j++)
 		{
-			GameObject gameObject3 = gameObject2.transform.Find(array2[j]).gameObject;
-			if (gameObject3 != null)
+			GameObject storeChild = store.transform.Find(storeChildren[j]).gameObject;
+			if (storeChild != null)
 			{
-				UnityEngine.Object.Destroy(gameObject3.gameObject);
+				UnityEngine.Object.Destroy(storeChild);
 			}
 		}
 	}
@@ -124,8 +124,7 @@ public class Menu : MonoBehaviour
 
 	public void MenuBtnResponse()
 	{
-		string text = BtnClick.btnname;
-		switch (text)
+		switch (BtnClick.btnname)
 		{
 		case "Play":
 			this.ShowMenu(false);
