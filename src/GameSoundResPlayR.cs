@@ -46,8 +46,8 @@ public class GameSoundResPlayR : MonoBehaviour
     AudioSource commonAudio2;
     AudioSource heart_beatSoundAudio;
     AudioSource radioAudio;
-    int st = 1;
-    int index = 0;
+    int footStepDirection = 1;
+    int footStepIndex = 0;
     public AudioClip nextWave;
     public AudioClip grenadeWarn;
     public AudioClip[] radio;
@@ -205,18 +205,18 @@ public class GameSoundResPlayR : MonoBehaviour
 
         if (footStepAudio.isPlaying == false)
         {
-            // index goes 0,1,2,3,2,1,0..., so footStepClips needs at least four clips.
-            footStepAudio.clip = footStepClips[index];
+            // footStepIndex goes 0,1,2,3,2,1,0..., so footStepClips needs at least four clips.
+            footStepAudio.clip = footStepClips[footStepIndex];
             footStepAudio.Play();
-            if (index >= 3)
+            if (footStepIndex >= 3)
             {
-                st = -1;
+                footStepDirection = -1;
             }
-            else if (index <= 0)
+            else if (footStepIndex <= 0)
             {
-                st = 1;
+                footStepDirection = 1;
             }
-            index += st;
+            footStepIndex += footStepDirection;
         }
     }
 
