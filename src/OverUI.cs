@@ -315,7 +315,7 @@ public class OverUI : MonoBehaviour
                     // Star rating on a win comes from accuracy, hits divided by shots. Above 0.7
                     // gives 3 stars, above 0.5 up to 0.7 gives 2, and anything else gives 1. For
                     // example, 8 hits from 10 shots scores 0.8, which is 3 stars.
-                    float score = (float)player.shoothited / (float)player.shootCount;
+                    float score = (float)player.shoothited / player.shootCount;
                     if (score > 0.7f)
                     {
                         // Stars appear one per second, and ShowCBtn is called one second after the
@@ -355,7 +355,7 @@ public class OverUI : MonoBehaviour
                 level.text = "L:" + ZombieQModeManager.curSelectLevel;
                 if (GameR.gameManager.bWin)
                 {
-                    float score = (float)player.shoothited / (float)player.shootCount;
+                    float score = (float)player.shoothited / player.shootCount;
                     Debug.Log(player.shoothited);
                     Debug.Log(player.shootCount);
                     int curStars = 0;
@@ -422,7 +422,7 @@ public class OverUI : MonoBehaviour
                 level.text = "L" + BreakBombModeManager.curSelectLevel;
                 if (GameR.gameManager.bWin)
                 {
-                    float score = (float)player.shoothited / (float)player.shootCount;
+                    float score = (float)player.shoothited / player.shootCount;
                     Debug.Log(player.shoothited);
                     Debug.Log(player.shootCount);
                     int curStars = 0;
@@ -473,7 +473,7 @@ public class OverUI : MonoBehaviour
                 level.text = "L" + HostageRescueModeManager.curSelectLevel;
                 if (GameR.gameManager.bWin)
                 {
-                    float score = (float)player.shoothited / (float)player.shootCount;
+                    float score = (float)player.shoothited / player.shootCount;
                     Debug.Log(player.shoothited);
                     Debug.Log(player.shootCount);
                     int curStars = 0;

@@ -84,13 +84,13 @@ public class PauseUI : MonoBehaviour
     {
         // For example, a slider value of 0.4 gives (0.4 + 0.1) * 2 = 1.0.
         GameR.sensitivityValue = (sensitivity.value + 0.1f) * 2;
-        sensitivityValue.text = "" + GameR.sensitivityValue.ToString("0.00");
+        sensitivityValue.text = GameR.sensitivityValue.ToString("0.00");
     }
 
     public void SmoothSpeedChange()
     {
         GameR.smoothSpeed = (smoothSpeedSlider.value + 0.1f) * 2;
-        smoothSpeedLabel.text = "" + GameR.smoothSpeed.ToString("0.00");
+        smoothSpeedLabel.text = GameR.smoothSpeed.ToString("0.00");
     }
 
     public void PauseBtnResponse()
