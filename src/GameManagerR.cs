@@ -18,7 +18,7 @@ public class GameManagerR
 	}
 
 	/// <summary>
-	/// Nothing is spawned in this part, so there is nothing to clear.
+	/// The play scenes spawn no effects, so there is nothing to clear.
 	/// </summary>
 	public void ClearEffect()
 	{

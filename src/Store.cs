@@ -157,7 +157,7 @@ public class Store : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Menu.Awake removes the shop's tab and this part has no billing, so no button is handled.
+	/// Menu.Awake removes the shop's tab, so no button is handled.
 	/// </summary>
 	public void ShopBtnResponse()
 	{
